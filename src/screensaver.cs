@@ -148,6 +148,7 @@ namespace RandomWebScreensaver
                 StreamReader sr = new StreamReader(wrrs.GetResponseStream());
 
                 string responsetext = sr.ReadToEnd();
+                sr.Close();
 
 
                 responsetext = responsetext.Substring(responsetext.IndexOf("<recent-image img=") + "<recent-image img=".Length + 1);
@@ -177,6 +178,7 @@ namespace RandomWebScreensaver
 
                 StreamReader sr = new StreamReader(hwrs.GetResponseStream());
                 string responsetext = sr.ReadToEnd();
+                sr.Close();
 
                 responsetext = responsetext.Substring(responsetext.IndexOf("<a href=\"http://upload.wikimedia.org") + 9);
                 responsetext = responsetext.Substring(0, responsetext.IndexOf("\""));
@@ -200,6 +202,7 @@ namespace RandomWebScreensaver
                 StreamReader sr = new StreamReader(wrrs.GetResponseStream());
 
                 string responsetext = sr.ReadToEnd();
+                sr.Close();
 
                 responsetext = responsetext.Substring(responsetext.IndexOf("<li>"));
 
@@ -230,7 +233,7 @@ namespace RandomWebScreensaver
 
                     string keyw = lines[rnd.Next(lines.Length)];
 
-                    if (savedsettings.Default.gmultiword)
+                    if (savedsettings.Default.fmultiword)
                     {
 
                         int count = rnd.Next(3);
@@ -248,6 +251,7 @@ namespace RandomWebScreensaver
                     StreamReader sr = new StreamReader(wrrs.GetResponseStream());
 
                     responsetext = sr.ReadToEnd();
+                    sr.Close();
 
                     string numresultstr = responsetext.Substring(responsetext.IndexOf("We found <strong>") + "We found <strong>".Length + 1);
                     numresultstr = numresultstr.Substring(0, numresultstr.IndexOf(" "));
@@ -266,6 +270,7 @@ namespace RandomWebScreensaver
                     sr = new StreamReader(wrrs.GetResponseStream());
 
                     responsetext = sr.ReadToEnd();
+                    sr.Close();
 
                     string[] delimiter = { "<td class=\"DetailPic\">" };
 
@@ -298,6 +303,7 @@ namespace RandomWebScreensaver
                     StreamReader sr = new StreamReader(wrrs.GetResponseStream());
 
                     responsetext = sr.ReadToEnd();
+                    sr.Close();
 
                     string selected = responsetext.Substring(responsetext.IndexOf("<form action=\"/explore/interesting/7days/"));
                     selected = selected.Substring(selected.IndexOf("<img src=") + "<img src=".Length + 1);
@@ -323,6 +329,7 @@ namespace RandomWebScreensaver
                     StreamReader sr = new StreamReader(wrrs.GetResponseStream());
 
                     responsetext = sr.ReadToEnd();
+                    sr.Close();
 
                     string selected = responsetext.Substring(responsetext.IndexOf("<div id=\"Main\""));
                     selected = selected.Substring(selected.IndexOf("<img src=") + "<img src=".Length + 1);
@@ -382,6 +389,7 @@ namespace RandomWebScreensaver
             StreamReader sr = new StreamReader(wrrs.GetResponseStream());
 
             responsetext = sr.ReadToEnd();
+            sr.Close();
 
             //To avoid receiving the same images for every request, pick a random page of result
             string numresultstr = responsetext.Substring(responsetext.IndexOf("<span id=maxLimit>") + ("<span id=maxLimit>").Length);
@@ -402,6 +410,7 @@ namespace RandomWebScreensaver
             sr = new StreamReader(wrrs.GetResponseStream());
 
             responsetext = sr.ReadToEnd();
+            sr.Close();
 
 
             if (responsetext.Contains("dyn.Img("))
