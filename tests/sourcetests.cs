@@ -36,7 +36,7 @@ namespace RandomWebScreensaver.Tests
             word = null;
             foreach (string w in (string[])Get(ss, "lines"))
             {
-                if (word == null && !new WebClient().DownloadString("http://images.google.com/images?q=" + w + "&safe=off").Contains(">0<")) { word = w; }
+                if (!new WebClient().DownloadString("http://images.google.com/images?q=" + w + "&safe=off").Contains(">0<")) { word = w; break; }
             }
             Set(ss, "lines", new[] { word });
             return ss;
