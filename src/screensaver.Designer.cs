@@ -43,8 +43,8 @@ namespace RandomWebScreensaver
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = global::System.Drawing.Color.Black;
-            this.ClientSize = new global::System.Drawing.Size(292, 273);
+            this.BackColor = System.Drawing.Color.Black;
+            this.ClientSize = new System.Drawing.Size(292, 273);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "screensaver";
             this.Text = "RandomWebScreensaver";
